@@ -42,7 +42,7 @@ public class TargetController : MonoBehaviour
 
     public virtual void Update()
     {
-        if (score == 10)
+        if (score >= 10 && score < 20)
         {
             PlayerPrefs.SetInt(nameNextLevel, 1);
             if (PlayerPrefs.GetInt("SoundBoolean") == 0)
