@@ -24,7 +24,7 @@ public class TargetController : MonoBehaviour
             // Once the counter reads "0" it stays there, so extra hits never show negative
             // numbers.
             if (((TextMesh)rhombus.transform.GetChild(0).GetComponent(typeof(TextMesh))).text != "0")
-                ((TextMesh)rhombus.transform.GetChild(0).GetComponent(typeof(TextMesh))).text = string.Empty + ((10 - score));
+                ((TextMesh)rhombus.transform.GetChild(0).GetComponent(typeof(TextMesh))).text = (10 - score).ToString();
             ((Animation)rhombus.GetComponent(typeof(Animation))).Play();
         }
     }
@@ -35,7 +35,7 @@ public class TargetController : MonoBehaviour
         // Level scenes are named by number; "100" is the last, so every other name must parse as
         // an int or Start throws.
         if (Application.loadedLevelName != "100")
-            nameNextLevel = ((int.Parse(Application.loadedLevelName) + 1)).ToString();
+            nameNextLevel = (int.Parse(Application.loadedLevelName) + 1).ToString();
         else
             nameNextLevel = "Menu";
     }
