@@ -14,9 +14,9 @@ public class TargetController : MonoBehaviour
     public string nameNextLevel;
     private float time;
 
-    public virtual void OnCollisionEnter2D(Collision2D collider)
+    public virtual void OnCollisionEnter2D(Collision2D collision)
     {
-        if (collider.gameObject.tag == "Ball")
+        if (collision.gameObject.tag == "Ball")
         {
             if (PlayerPrefs.GetInt("SoundBoolean") == 0)
                 ((AudioSource)gameObject.GetComponent(typeof(AudioSource))).Play();
